@@ -108,7 +108,7 @@ namespace CDM
     {
         public const string MultimediaLocale = "all multimedia";
 
-        private static readonly string folder = Path.GetDirectoryName(typeof(CDMOut).Assembly.Location);
+        private static readonly string folder = AppDomain.CurrentDomain.BaseDirectory;
 
         // resources.txt beside the program: one entry a line, "id|locale|text"; an empty locale is
         // the plain text, and an entry under the multimedia locale names a file in this folder.
