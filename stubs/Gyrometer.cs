@@ -46,9 +46,9 @@ namespace Windows.Devices.Sensors
                 return null;
             }
 
-            double[] velocity = new double[3];
             if (numbers.Length != 3)
                 return null;
+            double[] velocity = new double[3];
             for (int i = 0; i < 3; i++)
             {
                 if (!double.TryParse(numbers[i], NumberStyles.Float, CultureInfo.InvariantCulture, out velocity[i]))

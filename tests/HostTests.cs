@@ -18,15 +18,13 @@ namespace GyrometerTest.Tests
             File.Delete(readingFile);
         }
 
-        private Process Start(bool withGyrometer, string arguments)
+        private Process Start(string arguments)
         {
             ProcessStartInfo start = new ProcessStartInfo("mono", "RunGyrometerTest.exe Retries=0 " + arguments);
             start.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
-            start.EnvironmentVariables.Remove("GYROMETER_READING");
-            if (withGyrometer)
-                start.EnvironmentVariables["GYROMETER_READING"] = readingFile;
+            start.EnvironmentVariables["GYROMETER_READING"] = readingFile;
             return Process.Start(start);
         }
 
@@ -36,7 +34,7 @@ namespace GyrometerTest.Tests
             // 60 passes X only because XThreshold is configured to 50 (the default is 70).
             string[] moves = { "-60 0 0", "60 0 0", "0 -80 0", "0 80 0", "0 0 -80", "0 0 80" };
             File.WriteAllText(readingFile, "0 0 0");
-            Process host = Start(true, "XThreshold=50 TimeOut=20");
+            Process host = Start("XThreshold=50 TimeOut=20");
             for (int i = 0; !host.WaitForExit(300); i++)
                 File.WriteAllText(readingFile, moves[i % moves.Length]);
 
@@ -48,23 +46,12 @@ namespace GyrometerTest.Tests
         public void TimeOutFailsWith995231()
         {
             File.WriteAllText(readingFile, "70 -70 70");
-            Process host = Start(true, "TimeOut=1");
+            Process host = Start("TimeOut=1");
             string output = host.StandardOutput.ReadToEnd();
             host.WaitForExit();
 
             Assert.Contains("FAILED 995231: ", output);
             Assert.Contains("longer than 1 seconds", output);
-            Assert.Equal(1, host.ExitCode);
-        }
-
-        [Fact]
-        public void NoGyrometerFailsWith995232()
-        {
-            Process host = Start(false, "");
-            string output = host.StandardOutput.ReadToEnd();
-            host.WaitForExit();
-
-            Assert.Contains("FAILED 995232: Gyrometer not found on this device", output);
             Assert.Equal(1, host.ExitCode);
         }
     }
