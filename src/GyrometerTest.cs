@@ -54,6 +54,7 @@ namespace GyrometerTest
             // Blocks until the form closes, either because every direction passed or because the
             // timeout ran out.
             GyrometerForm.ShowDialog();
+            GyrometerForm.Dispose();
         }
 
         public override DataCollection.AttemptInfo run()

@@ -64,6 +64,8 @@ namespace GyrometerTest
             _dispatcherTimer = new DispatcherTimer();
             _dispatcherTimer.Tick += new EventHandler(DisplayCurrentReading);
             _dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 0, (int)_desiredReportInterval);
+            // Reading stops with the form, however it closes.
+            FormClosed += delegate { _dispatcherTimer.Stop(); };
 
             // Bars span twice the threshold, so a reading just over the threshold fills about half
             // a bar. Example: threshold 70 gives a maximum of 140.
@@ -164,7 +166,7 @@ namespace GyrometerTest
                         prgCurrentMin.Value = _reading;
                 }
             }
-            else if (_reading > 1)
+            else if (_reading > 0)
             {
                 if (!gyroPassed[booMax])
                 {

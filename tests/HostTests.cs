@@ -6,8 +6,8 @@ using Xunit;
 namespace GyrometerTest.Tests
 {
     /// <summary>
-    /// Runs the example as a user does, each attempt in its own process: the window's reading
-    /// timer and the static TestPassed outlive a run.
+    /// Runs the example as a user does, each attempt in its own process: the static TestPassed
+    /// outlives a run.
     /// </summary>
     public class HostTests : IDisposable
     {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Threading;
 using Xunit;
 
 namespace GyrometerTest.Tests
@@ -88,6 +89,28 @@ namespace GyrometerTest.Tests
             Assert.StartsWith("Gyrometer Test: ", windows[1]);
             Assert.Contains("Some directions did not pass in time.", windows[1]);
             Assert.Contains("prompt.png", windows[1]);
+        }
+
+        [Fact]
+        public void TimedOutWindowReadsNoMore()
+        {
+            GyrometerTest test = new GyrometerTest();
+            test.setArgument("TimeOut", "0");
+            Assert.Throws<CDMException>(() => test.run());
+
+            // Serves the Dispatcher, as a host does between attempts, while the device moves past
+            // every threshold.
+            foreach (string reading in new[] { "-80 -80 -80", "80 80 80" })
+            {
+                File.WriteAllText(readingFile, reading);
+                DispatcherFrame frame = new DispatcherFrame();
+                DispatcherTimer served = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(300) };
+                served.Tick += delegate { served.Stop(); frame.Continue = false; };
+                served.Start();
+                Dispatcher.PushFrame(frame);
+            }
+
+            Assert.False(GyrometerTest.TestPassed);
         }
 
         [Fact]
