@@ -58,7 +58,6 @@ namespace GyrometerTest
             lblYthresh.Text = yThreshold.ToString();
             lblZthresh.Text = zThreshold.ToString();
 
-            uint minReportInterval = _gyrometer.MinimumReportInterval;
             _desiredReportInterval = 50;
 
             _dispatcherTimer = new DispatcherTimer();

@@ -26,9 +26,6 @@ namespace Windows.Devices.Sensors
             return string.IsNullOrEmpty(readingFile) ? null : new Gyrometer(readingFile);
         }
 
-        // The fastest the device reports, in milliseconds.
-        public uint MinimumReportInterval { get { return 16; } }
-
         public uint ReportInterval { get; set; }
 
         /// <summary>
