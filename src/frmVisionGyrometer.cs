@@ -140,22 +140,22 @@ namespace GyrometerTest
         }
 
         /// <summary>
-        /// booMin and booMax index gyroPassed for the negative and positive direction of this axis.
-        /// A direction that has already passed keeps its bar untouched.
+        /// minPassedIndex and maxPassedIndex index gyroPassed for the negative and positive direction
+        /// of this axis. A direction that has already passed keeps its bar untouched.
         /// </summary>
-        private void ProgressUpdate(int _reading, int _threshold, string axis, ProgressBar prgCurrentMin, ProgressBar prgCurrentMax, int booMin, int booMax)
+        private void ProgressUpdate(int _reading, int _threshold, string axis, ProgressBar prgCurrentMin, ProgressBar prgCurrentMax, int minPassedIndex, int maxPassedIndex)
         {
             // Zero and negative readings both land here; the reading is negated so the
             // left-growing bar gets a non-negative value.
             if (_reading < 1)
             {
-                if (!gyroPassed[booMin])
+                if (!gyroPassed[minPassedIndex])
                 {
                     _reading *= -1;
 
                     // Moving one way empties the opposite bar unless that direction has already
                     // passed.
-                    if (!gyroPassed[booMax])
+                    if (!gyroPassed[maxPassedIndex])
                         prgCurrentMax.Value = 0;
 
                     // Clamped because setting Value above Maximum would throw.
@@ -167,9 +167,9 @@ namespace GyrometerTest
             }
             else if (_reading > 0)
             {
-                if (!gyroPassed[booMax])
+                if (!gyroPassed[maxPassedIndex])
                 {
-                    if (!gyroPassed[booMin])
+                    if (!gyroPassed[minPassedIndex])
                         prgCurrentMin.Value = 0;
 
                     if (_reading > prgCurrentMax.Maximum)
@@ -180,10 +180,10 @@ namespace GyrometerTest
             }
             else
             {
-                if (!gyroPassed[booMin])
+                if (!gyroPassed[minPassedIndex])
                     prgCurrentMin.Value = 0;
 
-                if (!gyroPassed[booMax])
+                if (!gyroPassed[maxPassedIndex])
                     prgCurrentMax.Value = 0;
             }
 
