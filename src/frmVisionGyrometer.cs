@@ -178,14 +178,6 @@ namespace GyrometerTest
                         prgCurrentMax.Value = _reading;
                 }
             }
-            else
-            {
-                if (!gyroPassed[minPassedIndex])
-                    prgCurrentMin.Value = 0;
-
-                if (!gyroPassed[maxPassedIndex])
-                    prgCurrentMax.Value = 0;
-            }
 
             prgCurrentMin.Update();
             prgCurrentMax.Update();
